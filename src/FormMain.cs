@@ -241,7 +241,7 @@ namespace InvarFVG
                     enableRows = true;
                 }
                 this.l_psi_ante.Enabled = this.l_psi_post.Enabled = this.l_Si.Enabled = this.cb_psiA.Enabled = this.cb_psiP.Enabled = enableRows;
-                this.b_AddSi.Enabled = enableRows;
+                this.b_AddSi.Enabled = this.lv_Si.Enabled = enableRows;
                 this.tb_Si.Enabled = enableRows;
                 this.invar.S = dblS;
                 this.AggiornaReport();
@@ -487,8 +487,8 @@ namespace InvarFVG
         }
 
         /// <summary>
-        /// A returned Ψ is accepted only if it parses and lies in 0..1. Otherwise the row keeps its
-        /// old text. A parsed value of 0 updates the text but leaves the model value unchanged.
+        /// A returned Ψ is accepted only if it parses and lies in 0..1: then it goes to the row's text
+        /// and to the model. Otherwise the row and the model keep the old value.
         /// </summary>
         private void cms_modpsi_Click(object sender, EventArgs e)
         {
@@ -505,24 +505,18 @@ namespace InvarFVG
                     tmpPsiA >= 0 && tmpPsiA <= 1)
                 {
                     psiA = modpsi.getPsiA();
+                    // item.Index addresses subSurfaces directly, which relies on the two lists
+                    // being kept in step.
+                    this.invar.subSurfaces[item.Index].PsiA = tmpPsiA;
                 }
                 if (Double.TryParse(modpsi.getPsiP(), out tmpPsiP) &&
                     tmpPsiP >= 0 && tmpPsiP <= 1)
                 {
                     psiP = modpsi.getPsiP();
+                    this.invar.subSurfaces[item.Index].PsiP = tmpPsiP;
                 }
                 item.SubItems[1].Text = psiA;
                 item.SubItems[2].Text = psiP;
-                if (tmpPsiA != 0)
-                {
-                    // item.Index addresses subSurfaces directly, which relies on the two lists
-                    // being kept in step.
-                    this.invar.subSurfaces[item.Index].PsiA = tmpPsiA;
-                }
-                if (tmpPsiP != 0)
-                {
-                    this.invar.subSurfaces[item.Index].PsiP = tmpPsiP;
-                }
                 this.AggiornaReport();
             }
         }
@@ -553,6 +547,7 @@ namespace InvarFVG
             this.tb_Si.Enabled = false;
             this.b_AddSi.Enabled = false;
             this.lv_Si.Enabled = false;
+            this.tsl_file.Text = "";
             this.AggiornaReport();
 
         }

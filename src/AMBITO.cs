@@ -1,0 +1,10 @@
+namespace InvarFVG
+{
+    public enum AMBITO
+    {
+        COMUNALE,
+        INFRAREG,
+        EDILIZIO,
+        FONDIARIO
+    }
+}

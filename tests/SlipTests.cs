@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace InvarFVG.Tests
+{
+    /// <summary>
+    /// The three slips seen in use.
+    /// </summary>
+    public class SlipTests
+    {
+        [Fact]
+        public void RowsCanBeEditedAfterNuovo()
+        {
+            using (FormMain f = Ui.Start())
+            {
+                Ui.Call(f, "toolStripButton1_Click");
+                Ui.SetS(f, "3000");
+                Assert.True(Ui.Get<ListView>(f, "lv_Si").Enabled);
+            }
+        }
+
+        [Fact]
+        public void SalvaAfterApriAndNuovoAsksForAName()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xinv");
+            using (FormMain f = Ui.Start())
+            {
+                Ui.SetS(f, "3000");
+                Ui.Answer(Ui.FileName(path));
+                Ui.Call(f, "toolStripButton4_Click");
+                Ui.Answer(Ui.FileName(path));
+                Ui.Call(f, "toolStripButton2_Click");
+                Ui.Call(f, "toolStripButton1_Click");
+                bool asked = false;
+                Ui.Answer(d => { asked = Ui.Get<SaveFileDialog>(d, "owner") != null; d.DialogResult = DialogResult.Cancel; });
+                Ui.Call(f, "toolStripButton3_Click");
+                Assert.True(asked);
+                Assert.Contains("<S>3000</S>", File.ReadAllText(path));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void ModificaCoefficientiStoresExactlyWhatTheRowAccepts()
+        {
+            using (FormMain f = Ui.Start())
+            {
+                Ui.SetS(f, "3000");
+                Ui.AddRow(f, "3000", 2, 0);
+                ListView lv = Ui.Get<ListView>(f, "lv_Si");
+                lv.Items[0].Selected = true;
+                Ui.Answer(d => { Ui.Find<TextBox>(d, "tb_psiA").Text = "1.5"; Ui.Ok(d); });
+                Ui.Call(f, "cms_modpsi_Click");
+                Assert.Equal("0.20", lv.Items[0].SubItems[1].Text);
+                Assert.Contains("ΨA = 0.20", Ui.Report(f));
+                Assert.DoesNotContain("rimane costante", Ui.Report(f));
+                Ui.Answer(d => { Ui.Find<TextBox>(d, "tb_psiA").Text = "0"; Ui.Ok(d); });
+                Ui.Call(f, "cms_modpsi_Click");
+                Assert.Equal("0", lv.Items[0].SubItems[1].Text);
+                Assert.Contains("ΨA = 0.00", Ui.Report(f));
+            }
+        }
+    }
+}
