@@ -77,16 +77,18 @@ namespace InvarFVG
                         e.Cancel = true;
                         return;
                     }
-                    // Keeps I + P = 100 in the model: entering I = 30 sets P = 70, and vice versa.
+                    // Keeps I + P = 100 in the model and in both boxes: entering I = 30 sets P = 70, and vice versa.
                     if (tbSender == tb_i)
                     {
                         II.I = val;
                         II.P = 100 - val;
+                        tb_P.Text = II.P.ToString();
                     }
                     else
                     {
                         II.P = val;
                         II.I = 100 - val;
+                        tb_i.Text = II.I.ToString();
                     }
                 }
                 else if (tbSender == tb_n)

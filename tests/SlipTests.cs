@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -60,6 +61,44 @@ namespace InvarFVG.Tests
                 Ui.Call(f, "cms_modpsi_Click");
                 Assert.Equal("0", lv.Items[0].SubItems[1].Text);
                 Assert.Contains("ΨA = 0.00", Ui.Report(f));
+            }
+        }
+
+        [Fact]
+        public void InvasoItalianoIAndPBoxesFollowEachOther()
+        {
+            using (FormMain f = Ui.Start())
+            {
+                Ui.SetS(f, "3000");
+                Ui.AddRow(f, "3000", 2, 0);
+                string p = null, i = null, w = null;
+                Ui.Answer(d =>
+                {
+                    void Leave(string box, string text)
+                    {
+                        TextBox tb = Ui.Find<TextBox>(d, box);
+                        tb.Text = text ?? tb.Text;
+                        Ui.Call(d, "tb_validating", tb, new CancelEventArgs());
+                    }
+                    Leave("tb_w0", "50");
+                    Leave("tb_n", "0.25");
+                    Leave("tb_vo", "15");
+                    Leave("tb_P", "40");
+                    i = Ui.Find<TextBox>(d, "tb_i").Text;
+                    Leave("tb_i", null);
+                    Leave("tb_i", "30");
+                    p = Ui.Find<TextBox>(d, "tb_P").Text;
+                    Leave("tb_P", null);
+                    w = Ui.Find<Label>(d, "l_w").Text;
+                    Ui.Find<Button>(d, "b_ok").PerformClick();
+                });
+                Ui.Call(f, "tsb_italiano_diretto_Click");
+                Assert.Equal("60", i);
+                Assert.Equal("70", p);
+                Assert.Equal("w [m³/ha] = 19.160", w);
+                Assert.Contains("I [%] = 30", Ui.Report(f));
+                Assert.Contains("p [%] = 70", Ui.Report(f));
+                Assert.Contains("w [m³/ha] = 19.160", Ui.Report(f));
             }
         }
     }
