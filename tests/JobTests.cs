@@ -209,14 +209,9 @@ namespace InvarFVG.Tests
                 string w = null;
                 Ui.Answer(d =>
                 {
-                    foreach (var input in new[] { "tb_w0=100", "tb_n=0.5", "tb_imp=150" })
-                    {
-                        TextBox tb = Ui.Find<TextBox>(d, input.Split('=')[0]);
-                        tb.Text = input.Split('=')[1];
-                        CancelEventArgs e = new CancelEventArgs();
-                        Ui.Call(d, "tb_validating", tb, e);
-                        refused = e.Cancel;
-                    }
+                    Ui.Leave(d, "tb_w0", "100");
+                    Ui.Leave(d, "tb_n", "0.5");
+                    refused = Ui.Leave(d, "tb_imp", "150");
                     w = Ui.Find<Label>(d, "l_w").Text;
                     Ui.Find<Button>(d, "b_ok").PerformClick();
                 });

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -74,21 +73,15 @@ namespace InvarFVG.Tests
                 string p = null, i = null, w = null;
                 Ui.Answer(d =>
                 {
-                    void Leave(string box, string text)
-                    {
-                        TextBox tb = Ui.Find<TextBox>(d, box);
-                        tb.Text = text ?? tb.Text;
-                        Ui.Call(d, "tb_validating", tb, new CancelEventArgs());
-                    }
-                    Leave("tb_w0", "50");
-                    Leave("tb_n", "0.25");
-                    Leave("tb_vo", "15");
-                    Leave("tb_P", "40");
+                    Ui.Leave(d, "tb_w0", "50");
+                    Ui.Leave(d, "tb_n", "0.25");
+                    Ui.Leave(d, "tb_vo", "15");
+                    Ui.Leave(d, "tb_P", "40");
                     i = Ui.Find<TextBox>(d, "tb_i").Text;
-                    Leave("tb_i", null);
-                    Leave("tb_i", "30");
+                    Ui.Leave(d, "tb_i", null);
+                    Ui.Leave(d, "tb_i", "30");
                     p = Ui.Find<TextBox>(d, "tb_P").Text;
-                    Leave("tb_P", null);
+                    Ui.Leave(d, "tb_P", null);
                     w = Ui.Find<Label>(d, "l_w").Text;
                     Ui.Find<Button>(d, "b_ok").PerformClick();
                 });

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -91,6 +92,16 @@ namespace InvarFVG.Tests
             Get<ComboBox>(fd, "fileNameComboBox").Text = path;
             Get<Button>(fd, "openSaveButton").PerformClick();
         };
+
+        /// <summary>Types text into a box of FormInvasoItaliano (null keeps its text) and leaves it; true when the box refuses it.</summary>
+        public static bool Leave(Form dlg, string box, string text)
+        {
+            TextBox tb = Find<TextBox>(dlg, box);
+            tb.Text = text ?? tb.Text;
+            CancelEventArgs e = new CancelEventArgs();
+            Call(dlg, "tb_validating", tb, e);
+            return e.Cancel;
+        }
 
         /// <summary>Enters S and presses Enter.</summary>
         public static void SetS(FormMain f, string s)
