@@ -49,8 +49,8 @@ namespace InvarFVG
             {
                 // verifica che contenga il file xxxx.exe
                 var list = Directory.GetFiles(fold.SelectedPath, "*.exe").ToList();
-                // Lowercased file names are matched by suffix against exe as passed.
-                if (list.FirstOrDefault(t => t.ToLower().EndsWith(exe)) == null)
+                // File names and exe are both lowercased, so the suffix match ignores case.
+                if (list.FirstOrDefault(t => t.ToLower().EndsWith(exe.ToLower())) == null)
                 {
                     MessageBox.Show(this, "La cartella selezionata non contiene il file " + exe);
                     return;

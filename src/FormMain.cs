@@ -58,6 +58,7 @@ namespace InvarFVG
         private Font mainTitle = new Font("Verdana", 20, FontStyle.Bold, GraphicsUnit.Pixel);
         private Font title = new Font("Verdana", (float)18.5, FontStyle.Bold, GraphicsUnit.Pixel);
         private Font body = new Font("Verdana", 16, FontStyle.Regular, GraphicsUnit.Pixel);
+        private Font bodyItalic = new Font("Verdana", 16, FontStyle.Italic, GraphicsUnit.Pixel);
         private System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
         private string pathRainMap = "none";
         private string pathLamina = "none";
@@ -172,7 +173,7 @@ namespace InvarFVG
         /// <summary>
         /// Adds one sub-surface row. The checks run in order: both fields filled, both parse, and
         /// Si not larger than S. Both Ψ combos must have a selection, because SelectedValue is
-        /// unboxed to double.
+        /// unboxed to double; without one a message is shown and no row is added.
         /// </summary>
         private void b_AddSi_Click(object sender, EventArgs e)
         {
@@ -209,10 +210,16 @@ namespace InvarFVG
             {
                 Si = (S - this.invar.GetSubSurfacesArea());
             }
-            // Once the sub-surfaces cover all of S, no further row is added and the input is left
-            // as it is.
-            if (this.invar.GetSubSurfacesArea() == this.invar.S)
+            // Once the sub-surfaces cover all of S (to a square millimetre, as GetSTR_CoefAfflusso
+            // counts it), or more than S after S was lowered, no further row is added and the input
+            // is left as it is.
+            if (this.invar.GetSubSurfacesArea() > this.invar.S - 1e-6)
             {
+                return;
+            }
+            if (this.cb_psiA.SelectedValue == null || this.cb_psiP.SelectedValue == null)
+            {
+                MessageBox.Show(this, "Selezionare i coefficienti ΨA e ΨP!", "Attenzione");
                 return;
             }
             SubSurface ss = new SubSurface(Si, (double)this.cb_psiA.SelectedValue, (double)this.cb_psiP.SelectedValue);
@@ -319,7 +326,7 @@ namespace InvarFVG
             this.rtb.SelectionColor = Color.Blue;
             this.rtb.SelectionAlignment = HorizontalAlignment.Center;
             this.rtb.SelectedText = "INVARIANZA IDRAULICA FVG\n";
-            this.rtb.SelectionFont = new Font(this.body, FontStyle.Italic);
+            this.rtb.SelectionFont = this.bodyItalic;
             this.rtb.SelectedText = "(L.R. 11/2015 art. 14, c. 1, lett. k - D. P. Reg. 27 Marzo 2018 n°83)\n\n";
             this.setRTB_Title();
             this.rtb.SelectedText = "AMBITO\n";
@@ -729,10 +736,11 @@ namespace InvarFVG
         {
             // The report is written next to the executable under a fixed name, so each export
             // overwrites the previous one. It opens with whatever program is associated with .rtf.
+            // When the file can't be written or opened, a message says so.
             string pathReport = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\report.rtf";
-            this.rtb.SaveFile(pathReport);
             try
             {
+                this.rtb.SaveFile(pathReport);
                 Process.Start(pathReport);
             }
             catch

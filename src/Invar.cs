@@ -170,7 +170,7 @@ namespace InvarFVG
         }
 
         /// <summary>
-        /// Coefficients are only reported when the sub-surfaces add up exactly to S; otherwise the
+        /// Coefficients are only reported when the sub-surfaces add up to S; otherwise the
         /// "data not set correctly" text is returned.
         /// </summary>
         public string GetSTR_CoefAfflusso()
@@ -179,9 +179,9 @@ namespace InvarFVG
 
             double area = subSurfaces.Sum(t => t.Si);
 
-            // Exact floating point equality, so sub-areas entered as decimals may fail to add up
-            // to S even when they match on paper.
-            if (area.Equals(S))
+            // Within a square millimetre, so sub-areas entered as decimals that match S on paper
+            // still count (600.1 + 1400.7 sums to 2000.8000000000002).
+            if (Math.Abs(area - S) < 1e-6)
             {
                 // A single sub-surface shows its own coefficients, since the weighted mean would
                 // equal them anyway.

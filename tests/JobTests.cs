@@ -97,16 +97,18 @@ namespace InvarFVG.Tests
                 Ui.SetS(f, "3000");
                 var messages = new System.Collections.Generic.List<string>();
                 Action<Form> note = d => { messages.Add(Ui.Message(d)); Ui.Ok(d); };
-                Ui.Answer(note, note, note, note);
+                Ui.Answer(note, note, note, note, note);
                 Ui.AddRow(f, "", 2, 0);
                 Ui.AddRow(f, "abc", 2, 0);
                 Ui.AddRow(f, "4000", 2, 0);
+                Ui.AddRow(f, "1000", -1, -1);
                 Ui.Get<TextBox>(f, "tb_S").Text = "";
                 Ui.AddRow(f, "1000", 2, 0);
                 Assert.Equal(new[] {
                     "Inserire il valore della superficie Si!",
                     "Valore di Si non valido!",
                     "Il valore di Si non può essere superiore ad S!",
+                    "Selezionare i coefficienti ΨA e ΨP!",
                     "Inserire il valore della superficie di riferimento complessiva S!" }, messages);
                 Assert.Empty(Ui.Get<ListView>(f, "lv_Si").Items);
             }
@@ -258,10 +260,16 @@ namespace InvarFVG.Tests
             {
                 Ui.SetS(f, "800");
                 Ui.Call(f, "tsb_report_Click");
+                RichTextBox read = new RichTextBox();
+                read.LoadFile(rtf);
+                Assert.Contains("S = 800.00 m²", read.Text);
+                // A place that can't be written gives a message, not a crash.
+                File.Delete(rtf);
+                Directory.CreateDirectory(rtf);
+                try { Ui.Call(f, "tsb_report_Click"); }
+                finally { Directory.Delete(rtf); }
+                Assert.Contains("Impossibile aprire il file " + Ui.Dir, Ui.Unexpected.Last());
             }
-            RichTextBox read = new RichTextBox();
-            read.LoadFile(rtf);
-            Assert.Contains("S = 800.00 m²", read.Text);
         }
     }
 }

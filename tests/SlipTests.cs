@@ -6,10 +6,28 @@ using Xunit;
 namespace InvarFVG.Tests
 {
     /// <summary>
-    /// The three slips seen in use.
+    /// The slips seen in use.
     /// </summary>
     public class SlipTests
     {
+        [Fact]
+        public void RowsStopAtSWithDecimalAreasAndAfterSIsLowered()
+        {
+            using (FormMain f = Ui.Start())
+            {
+                ListView lv = Ui.Get<ListView>(f, "lv_Si");
+                Ui.SetS(f, "1700.2");
+                Ui.AddRow(f, "600.1", 2, 0);
+                Ui.AddRow(f, "1100.1", 2, 0);
+                Assert.Contains("ΨA(medio) = ∑SiΨi/S = 0.20", Ui.Report(f));
+                Ui.AddRow(f, "100", 2, 0);
+                Assert.Equal(2, lv.Items.Count);
+                Ui.SetS(f, "1500");
+                Ui.AddRow(f, "100", 2, 0);
+                Assert.Equal(2, lv.Items.Count);
+            }
+        }
+
         [Fact]
         public void RowsCanBeEditedAfterNuovo()
         {
