@@ -266,8 +266,14 @@ namespace InvarFVG.Tests
                 // A place that can't be written gives a message, not a crash.
                 File.Delete(rtf);
                 Directory.CreateDirectory(rtf);
-                try { Ui.Call(f, "tsb_report_Click"); }
-                finally { Directory.Delete(rtf); }
+                try
+                {
+                    Ui.Call(f, "tsb_report_Click");
+                }
+                finally
+                {
+                    Directory.Delete(rtf);
+                }
                 Assert.Contains("Impossibile aprire il file " + Ui.Dir, Ui.Unexpected.Last());
             }
         }
