@@ -159,14 +159,14 @@ namespace InvarFVG
         /// </summary>
         private void saveSettingFile()
         {
-            StreamWriter sr = new StreamWriter(this.fileSet);
-            if (sr != null)
+            StreamWriter sw = new StreamWriter(this.fileSet);
+            if (sw != null)
             {
-                sr.WriteLine(this.pathRainMap);
-                sr.WriteLine(this.pathLamina);
-                sr.WriteLine(this.pathPTDrain);
-                sr.WriteLine(this.pathSWMM);
-                sr.Close();
+                sw.WriteLine(this.pathRainMap);
+                sw.WriteLine(this.pathLamina);
+                sw.WriteLine(this.pathPTDrain);
+                sw.WriteLine(this.pathSWMM);
+                sw.Close();
             }
         }
 
@@ -538,7 +538,7 @@ namespace InvarFVG
             this.AggiornaReport();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsb_new_Click(object sender, EventArgs e)
         {
             // nuovo
             this.rb_ambito1.Checked = true;
@@ -559,7 +559,7 @@ namespace InvarFVG
 
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void tsb_open_Click(object sender, EventArgs e)
         {
             // apri
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -620,18 +620,18 @@ namespace InvarFVG
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void tsb_save_Click(object sender, EventArgs e)
         {
             // salva
             if (this.tsl_file.Text == "")
             {
-                this.toolStripButton4_Click(sender, e);
+                this.tsb_saveas_Click(sender, e);
                 return;
             }
             ObjectSerializer.WriteXML(this.invar, this.tsl_file.Text);
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void tsb_saveas_Click(object sender, EventArgs e)
         {
             // salva come
             SaveFileDialog sd = new SaveFileDialog();
@@ -872,7 +872,7 @@ namespace InvarFVG
             this.tsb_new.Name = "tsb_new";
             this.tsb_new.Size = new Size(30, 37);
             this.tsb_new.Text = "Nuovo";
-            this.tsb_new.Click += new EventHandler(this.toolStripButton1_Click);
+            this.tsb_new.Click += new EventHandler(this.tsb_new_Click);
             // tsb_open
             this.tsb_open.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.tsb_open.Image = global::InvarFVG.Properties.Resources.open;
@@ -882,7 +882,7 @@ namespace InvarFVG
             this.tsb_open.Name = "tsb_open";
             this.tsb_open.Size = new Size(36, 37);
             this.tsb_open.Text = "Apri";
-            this.tsb_open.Click += new EventHandler(this.toolStripButton2_Click);
+            this.tsb_open.Click += new EventHandler(this.tsb_open_Click);
             // tsb_save
             this.tsb_save.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.tsb_save.Image = global::InvarFVG.Properties.Resources.save;
@@ -892,7 +892,7 @@ namespace InvarFVG
             this.tsb_save.Name = "tsb_save";
             this.tsb_save.Size = new Size(36, 37);
             this.tsb_save.Text = "Salva";
-            this.tsb_save.Click += new EventHandler(this.toolStripButton3_Click);
+            this.tsb_save.Click += new EventHandler(this.tsb_save_Click);
             // tsb_saveas
             this.tsb_saveas.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.tsb_saveas.Image = global::InvarFVG.Properties.Resources.saveas;
@@ -902,7 +902,7 @@ namespace InvarFVG
             this.tsb_saveas.Name = "tsb_saveas";
             this.tsb_saveas.Size = new Size(36, 37);
             this.tsb_saveas.Text = "Salva con nome";
-            this.tsb_saveas.Click += new EventHandler(this.toolStripButton4_Click);
+            this.tsb_saveas.Click += new EventHandler(this.tsb_saveas_Click);
             // tsl_quatania
             this.tsl_quatania.Alignment = ToolStripItemAlignment.Right;
             this.tsl_quatania.Image = global::InvarFVG.Properties.Resources.logo;

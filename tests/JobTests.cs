@@ -157,7 +157,7 @@ namespace InvarFVG.Tests
                 Ui.Get<RadioButton>(f, "rb_ambito3").Checked = true;
                 Ui.SetS(f, "3000");
                 Ui.AddRow(f, "3000", 2, 0);
-                Ui.Call(f, "toolStripButton1_Click");
+                Ui.Call(f, "tsb_new_Click");
                 Assert.True(Ui.Get<RadioButton>(f, "rb_ambito1").Checked);
                 Assert.Equal("500.0", Ui.Get<TextBox>(f, "tb_S").Text);
                 Assert.Empty(Ui.Get<ListView>(f, "lv_Si").Items);
@@ -177,23 +177,23 @@ namespace InvarFVG.Tests
                 Ui.SetS(f, "20000");
                 Ui.AddRow(f, "5000", 2, 0);
                 Ui.Answer(Ui.FileName(path));
-                Ui.Call(f, "toolStripButton4_Click");
+                Ui.Call(f, "tsb_saveas_Click");
                 Ui.AddRow(f, "15000", 3, 1);
-                Ui.Call(f, "toolStripButton3_Click");
+                Ui.Call(f, "tsb_save_Click");
                 report = Ui.Report(f);
                 Assert.Empty(Ui.Unexpected);
             }
             using (FormMain g = Ui.Start())
             {
                 Ui.Answer(Ui.FileName(path));
-                Ui.Call(g, "toolStripButton2_Click");
+                Ui.Call(g, "tsb_open_Click");
                 Assert.Equal(report, Ui.Report(g));
                 Assert.Equal(2, Ui.Get<ListView>(g, "lv_Si").Items.Count);
                 Assert.Equal(path, Ui.Get<ToolStripLabel>(g, "tsl_file").Text);
                 File.WriteAllText(path, "not a project");
                 string message = null;
                 Ui.Answer(Ui.FileName(path), d => { message = Ui.Message(d); Ui.Ok(d); });
-                Ui.Call(g, "toolStripButton2_Click");
+                Ui.Call(g, "tsb_open_Click");
                 Assert.Equal("File selezionato non valido!", message);
                 Assert.Equal(report, Ui.Report(g));
             }

@@ -33,7 +33,7 @@ namespace InvarFVG.Tests
         {
             using (FormMain f = Ui.Start())
             {
-                Ui.Call(f, "toolStripButton1_Click");
+                Ui.Call(f, "tsb_new_Click");
                 Ui.SetS(f, "3000");
                 Assert.True(Ui.Get<ListView>(f, "lv_Si").Enabled);
             }
@@ -47,13 +47,13 @@ namespace InvarFVG.Tests
             {
                 Ui.SetS(f, "3000");
                 Ui.Answer(Ui.FileName(path));
-                Ui.Call(f, "toolStripButton4_Click");
+                Ui.Call(f, "tsb_saveas_Click");
                 Ui.Answer(Ui.FileName(path));
-                Ui.Call(f, "toolStripButton2_Click");
-                Ui.Call(f, "toolStripButton1_Click");
+                Ui.Call(f, "tsb_open_Click");
+                Ui.Call(f, "tsb_new_Click");
                 bool asked = false;
                 Ui.Answer(d => { asked = Ui.Get<SaveFileDialog>(d, "owner") != null; d.DialogResult = DialogResult.Cancel; });
-                Ui.Call(f, "toolStripButton3_Click");
+                Ui.Call(f, "tsb_save_Click");
                 Assert.True(asked);
                 Assert.Contains("<S>3000</S>", File.ReadAllText(path));
             }
